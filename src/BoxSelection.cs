@@ -61,7 +61,7 @@ public class BoxSelection : UnityEngine.MonoBehaviour
     {
         for (int i = 1; i <= 4; i++)
         {
-            UnityEngine.GameObject.Find("box" + i).AddComponent<dg>();
+            UnityEngine.GameObject.Find("box" + i).AddComponent<DraggableItem>();
             UnityEngine.GameObject.Find("box" + i).AddComponent<jellyeffect>();
         }
         UnityEngine.GameObject.Find("random" + UnityEngine.Random.Range(1, 15)).GetComponent<UnityEngine.AudioSource>().Play();
@@ -80,13 +80,13 @@ public class BoxSelection : UnityEngine.MonoBehaviour
         // picked.
         for (int i = 1; i <= 4; i++)
         {
-            Destroy(UnityEngine.GameObject.Find("box" + i).GetComponent<dg>());
+            Destroy(UnityEngine.GameObject.Find("box" + i).GetComponent<DraggableItem>());
         }
     }
 
     private void bunDg()
     {
-        UnityEngine.GameObject.Find("bun").AddComponent<dg>();
+        UnityEngine.GameObject.Find("bun").AddComponent<DraggableItem>();
         UnityEngine.GameObject.Find("bun").AddComponent<jellyeffect>();
         UnityEngine.GameObject.Find("random" + UnityEngine.Random.Range(1, 15)).GetComponent<UnityEngine.AudioSource>().Play();
     }

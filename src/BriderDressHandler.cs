@@ -7,6 +7,7 @@ public class BriderDressHandler : MonoBehaviour {
 	public GameObject[] ref_dress;
 	public GameObject[] ref_jewlry;
 	public GameObject[] ref_barat_jewlry;
+	public GameObject[] ref_dopata;
 
 	public static BriderDressHandler Instance;
 
@@ -69,6 +70,11 @@ public class BriderDressHandler : MonoBehaviour {
 		nextBtnCount = 2;
 		indx-=1;
         print("Dopata Change");
+		for(var a=0;a<ref_dopata.Length;a++)
+		{
+			ref_dopata[a].SetActive(false);
+		}
+		ref_dopata[indx].SetActive(true);
 	}
 	// Update is called once per frame
 	void Update () {

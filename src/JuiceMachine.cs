@@ -118,7 +118,7 @@ public class JuiceMachine: UnityEngine.MonoBehaviour
 
 	void juDg2 ()
 	{
-				UnityEngine.GameObject.Find ("jug").AddComponent<dg> ();
+				UnityEngine.GameObject.Find ("jug").AddComponent<DraggableItem> ();
 				UnityEngine.GameObject.Find ("jug").AddComponent<jellyeffect> ();
 
 				UnityEngine.GameObject.Find ("random" + UnityEngine.Random.Range (1, 15)).GetComponent<UnityEngine.AudioSource> ().Play ();
@@ -174,7 +174,7 @@ public class JuiceMachine: UnityEngine.MonoBehaviour
 
 	void strawdg ()
 	{
-				UnityEngine.GameObject.Find ("straw").AddComponent<dg> ();
+				UnityEngine.GameObject.Find ("straw").AddComponent<DraggableItem> ();
 				UnityEngine.GameObject.Find ("strawbox").AddComponent<ButtonEffect> ();
 				UnityEngine.GameObject.Find ("random" + UnityEngine.Random.Range (1, 15)).GetComponent<UnityEngine.AudioSource> ().Play ();
 	}

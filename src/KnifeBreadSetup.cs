@@ -68,7 +68,7 @@ public class KnifeBreadSetup: UnityEngine.MonoBehaviour
 	{
 				// Full alpha shows the bread, which is draggable from here on because dg is added.
 				UnityEngine.GameObject.Find ("bread").GetComponent<tk2dSprite> ().color = new UnityEngine.Color (1f, 1f, 1f, 1f);
-				UnityEngine.GameObject.Find ("bread").AddComponent<dg> ();
+				UnityEngine.GameObject.Find ("bread").AddComponent<DraggableItem> ();
 				UnityEngine.GameObject.Find ("breadstand").AddComponent<jellyeffect> ();
 				UnityEngine.GameObject.Find ("random" + UnityEngine.Random.Range (1, 15)).GetComponent<UnityEngine.AudioSource> ().Play ();
 	}
@@ -81,7 +81,7 @@ public class KnifeBreadSetup: UnityEngine.MonoBehaviour
 	void knifeDg ()
 	{
 		UnityEngine.GameObject.Find ("knife").GetComponent<tk2dSprite> ().color = new UnityEngine.Color (1f, 1f, 1f, 1f);
-		UnityEngine.GameObject.Find ("knife").AddComponent<dg> ();
+		UnityEngine.GameObject.Find ("knife").AddComponent<DraggableItem> ();
 		UnityEngine.GameObject.Find ("knifeset").AddComponent<jellyeffect> ();
 				UnityEngine.GameObject.Find ("random" + UnityEngine.Random.Range (1, 15)).GetComponent<UnityEngine.AudioSource> ().Play ();
 	}
@@ -218,7 +218,7 @@ public class KnifeBreadSetup: UnityEngine.MonoBehaviour
 	{
 				if (UnityEngine.Input.GetMouseButtonUp (0)) {
 						if (GameManager.Instance.itemselect) {
-				UnityEngine.GameObject.Find (itemname).AddComponent<dg> ();
+				UnityEngine.GameObject.Find (itemname).AddComponent<DraggableItem> ();
 				UnityEngine.GameObject.Find (itemname).AddComponent<jellyeffect> ();
 								GameManager.Instance.itemselect = false;
 						}
