@@ -261,6 +261,52 @@ public class DraggableItem : MonoBehaviour
             }
         }
 
+        // The drops of the juice, box and sandwich scenes: over its target area the item is left
+        // where it is, without its drag, and its scene's object is told.
+        if ((this.transform.name == "item1" || this.transform.name == "item2" || this.transform.name == "item3") && Over(1f, 0f, 3.5f, 2.5f))
+        {
+            Destroy(this.gameObject.GetComponent<DraggableItem>());
+            GameObject.Find("Scene6").GetComponent<JuiceMachine>().itemove();
+        }
+        if (this.transform.name == "jug" && Over(-1.6f, -0.8f, 0.27f, 1.5f))
+        {
+            Destroy(this.gameObject.GetComponent<DraggableItem>());
+            GameObject.Find("Scene6").GetComponent<JuiceMachine>().jugrot();
+        }
+        // A box on the tray opens its lid, its first child.
+        if (this.transform.name.StartsWith("box") && Over(-1.5f, -2.5f, 1.5f, -0.5f))
+        {
+            Destroy(this.gameObject.GetComponent<DraggableItem>());
+            GameObject.Find("Scene8").GetComponent<BoxSelection>().moveitem(this.transform.GetChild(0).name);
+        }
+        if (this.transform.name == "bun" && Over(-1.5f, -2.5f, 1.5f, -0.5f))
+        {
+            Destroy(this.gameObject.GetComponent<DraggableItem>());
+            GameObject.Find("Scene8").GetComponent<BoxSelection>().closebox();
+        }
+        // The bread goes on the board and the knife over the bun, in the same area.
+        if (this.transform.name == "bread" && Over(-2.2f, -1.2f, 1.4f, 1.5f))
+        {
+            Destroy(this.gameObject.GetComponent<DraggableItem>());
+            GameObject.Find("Scene7").GetComponent<KnifeBreadSetup>().standout();
+        }
+        if (this.transform.name == "knife" && Over(-2.2f, -1.2f, 1.4f, 1.5f))
+        {
+            Destroy(this.gameObject.GetComponent<DraggableItem>());
+            GameObject.Find("Scene7").GetComponent<KnifeBreadSetup>().moveitem();
+        }
+        // An item of the open panel stays on the bun, out of its panel, so it counts once; on
+        // release KnifeBreadSetup.Update makes it wobble.
+        if (this.transform.parent != null && this.transform.parent.name == "ItemPanel" + KnifeBreadSetup.counter && Over(-2.2f, -1.2f, 1.4f, 1.5f))
+        {
+            Destroy(this.gameObject.GetComponent<DraggableItem>());
+            gameObject.transform.parent = GameObject.Find("Scene7").transform;
+            KnifeBreadSetup.itemname = this.transform.name;
+            GameManager.Instance.itemselect = true;
+            KnifeBreadSetup.endcounter++;
+            GameObject.Find("Scene7").GetComponent<KnifeBreadSetup>().btntrue();
+        }
+
         // Fires after the target checks on every drag frame, including the frame that ends a step.
         if (ActionMoveEvent != null)
         {
@@ -284,5 +330,12 @@ public class DraggableItem : MonoBehaviour
         {
             ActionUpEvent();
         }
+    }
+
+    // True while the item is inside the area from (x1, y1) to (x2, y2).
+    bool Over(float x1, float y1, float x2, float y2)
+    {
+        Vector3 p = this.gameObject.transform.position;
+        return p.x > x1 && p.y > y1 && p.x < x2 && p.y < y2;
     }
 }
