@@ -51,8 +51,6 @@ public class tk2dSpriteAnimator : MonoBehaviour
     public Action<tk2dSpriteAnimator, tk2dSpriteAnimationClip> AnimationCompleted;
     float left = -1;
 
-    public bool Playing => left >= 0;
-
     public void Play()
     {
         left = DefaultClip.length;

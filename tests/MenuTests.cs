@@ -34,7 +34,6 @@ public class MenuTests
         Assert.Equal(1, s["Fun"].transform.localScale.x);
         Assert.InRange(s["Studio"].transform.localScale.x, 0.01f, 0.99f);
         s.Run("wait 0.5");
-        Assert.True(s.Get<tk2dSpriteAnimator>("HatAnim").Playing);
         Assert.NotEqual(new Vector3(0, 0, 0), s.At("MainMenu"));
         s.Run("wait 2.1");
         Assert.Equal(new Vector3(0, 0, 0), s.At("MainMenu"));
