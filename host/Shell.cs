@@ -82,15 +82,18 @@ public static class Shell
         GameObject go = Find(name);
         if (go == null)
             return;
-        tk2dButton button = go.GetComponent<tk2dButton>();
-        BoxCollider box = go.GetComponent<BoxCollider>();
-        if (!go.activeInHierarchy || button == null || !button.enabled || box == null || !box.enabled)
+        Engine.Step(() =>
         {
-            Engine.Log("click " + name + ": nothing happened (" + (!go.activeInHierarchy ? "inactive" : button == null ? "no button" : "locked") + ")");
-            return;
-        }
-        Engine.Log("click " + name + ": " + button.targetObject.name + "." + button.messageName + (button.messageArg == null ? "" : " " + button.messageArg));
-        Engine.Step(() => button.targetObject.SendMessage(button.messageName, button.messageArg));
+            tk2dButton button = go.GetComponent<tk2dButton>();
+            BoxCollider box = go.GetComponent<BoxCollider>();
+            if (!go.activeInHierarchy || button == null || !button.enabled || box == null || !box.enabled)
+            {
+                Engine.Log("click " + name + ": nothing happened (" + (!go.activeInHierarchy ? "inactive" : button == null ? "no button" : "locked") + ")");
+                return;
+            }
+            Engine.Log("click " + name + ": " + button.targetObject.name + "." + button.messageName + (button.messageArg == null ? "" : " " + button.messageArg));
+            button.targetObject.SendMessage(button.messageName, button.messageArg);
+        });
     }
 
     /// <summary>Press on the object, move to the world point X,Y over a few frames, hold, release.</summary>
@@ -99,16 +102,24 @@ public static class Shell
         GameObject go = Find(name);
         if (go == null)
             return;
-        Collider collider = go.GetComponent<Collider>();
-        if (!go.activeInHierarchy || collider == null || !collider.enabled)
+        Vector3 start = new Vector3(0, 0, 0);
+        bool pressed = false;
+        Engine.Step(() =>
         {
-            Engine.Log("drag " + name + ": nothing to press");
+            Collider collider = go.GetComponent<Collider>();
+            if (!go.activeInHierarchy || collider == null || !collider.enabled)
+            {
+                Engine.Log("drag " + name + ": nothing to press");
+                return;
+            }
+            start = go.transform.position;
+            start.z = 0;
+            Input.mousePosition = start;
+            pressed = true;
+            go.SendMessage("OnMouseDown");
+        });
+        if (!pressed)
             return;
-        }
-        Vector3 start = go.transform.position;
-        start.z = 0;
-        Input.mousePosition = start;
-        Engine.Step(() => go.SendMessage("OnMouseDown"));
         for (int i = 1; i <= Moves + hold; i++)
         {
             Input.mousePosition = start + (new Vector3(x, y, 0) - start) * Math.Min(1f, i / (float)Moves);

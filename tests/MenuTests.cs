@@ -62,14 +62,15 @@ public class MenuTests
     public void DayChoiceKeepsTheBaratDayLockedLoadsAndOpensTheBrideSpa()
     {
         var s = new Session();
-        s.Run("wait 3.2", "load SelectionScene", "wait 0.9");
+        s.Run("wait 3.2", "wait 2.1", "click play", "click btn1");
+        Assert.True(s.Said("click btn1: nothing happened (locked)"));
+        Assert.False(s["LoadingBar"].activeSelf);
+        s.Run("wait 0.9");
         Assert.False(s.Open("btn2"));
         s.Run("wait 1.2");
         Assert.True(s.Open("btn2") && s.Open("home"));
         Assert.False(s.Open("btn1") || s.Get<BoxCollider>("btn1").enabled);
         Assert.Equal(0.5f, s.Alpha("btn1"));
-        s.Run("click btn1");
-        Assert.True(s.Said("click btn1: nothing happened (locked)"));
         s.Run("click btn2");
         Assert.False(GameSceneHandler.Instance.isBaratDay);
         Assert.False(s.Open("btn2") || s.Open("home"));
