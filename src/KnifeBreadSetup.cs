@@ -66,7 +66,7 @@ public class KnifeBreadSetup: UnityEngine.MonoBehaviour
 
 	void breadDg ()
 	{
-				// Full alpha shows the bread, which is draggable from here on because dg is added.
+				// Full alpha shows the bread, which is draggable from here on because DraggableItem is added.
 				UnityEngine.GameObject.Find ("bread").GetComponent<tk2dSprite> ().color = new UnityEngine.Color (1f, 1f, 1f, 1f);
 				UnityEngine.GameObject.Find ("bread").AddComponent<DraggableItem> ();
 				UnityEngine.GameObject.Find ("breadstand").AddComponent<jellyeffect> ();
