@@ -17,6 +17,11 @@ public class GameSceneHandler : MonoBehaviour
 		{
 			Instance = this;
 		}
+		else
+		{
+			Destroy(this.gameObject);
+			return;
+		}
 		// Kept across scene loads so flags such as isMehndiDone survive switching scenes.
 		DontDestroyOnLoad(this.gameObject);
 

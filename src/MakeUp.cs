@@ -36,9 +36,7 @@ public class MakeUp : MonoBehaviour {
 	}
 	public void  shower1()
 	{
-		// oncomplete calls shower1 again on this object, so the move restarts every time it
-		// finishes.
-		iTween.MoveTo(GameObject.Find("Sh0wer1"), iTween.Hash("x",3.681734f,"y",0.5688119f,"time",1f,"easetype",iTween.EaseType.easeOutBack,"oncomplete","shower1","oncompletetarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find("Sh0wer1"), iTween.Hash("x",3.681734f,"y",0.5688119f,"time",1f,"easetype",iTween.EaseType.easeOutBack));
 		// Object names such as "Sh0wer1" with a zero must match the scene exactly.
 		GameObject.Find ("Sh0wer1").AddComponent<DraggableItem> ();
 		GameObject.Find ("Sh0wer1").AddComponent <jellyeffect>();
@@ -46,7 +44,7 @@ public class MakeUp : MonoBehaviour {
 	public void  shower()
 	{
 		
-		iTween.MoveTo(GameObject.Find("Sh0wer"), iTween.Hash("x",3.681734f,"y",0.5688119f,"time",1f,"easetype",iTween.EaseType.easeOutBack,"oncomplete","shower","oncompletetarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find("Sh0wer"), iTween.Hash("x",3.681734f,"y",0.5688119f,"time",1f,"easetype",iTween.EaseType.easeOutBack));
 		GameObject.Find ("Sh0wer").AddComponent<DraggableItem> ();
 		GameObject.Find ("Sh0wer").AddComponent <jellyeffect>();
 	}

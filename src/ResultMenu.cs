@@ -30,8 +30,7 @@ public class ResultMenu: UnityEngine.MonoBehaviour
 
 	public void endscene ()
 	{
-				// The tween names "nexteffect" as its completion callback, but this class defines
-				// none, so iTween's SendMessage to gameObject finds no receiver here.
+				// nexteffect runs on this object once the next button has landed.
 				iTween.MoveTo (UnityEngine.GameObject.Find ("next"), iTween.Hash ("x", 8.91f, "y", -1.14f, "time", 1f, "easetype", iTween.EaseType.easeOutBounce, "oncomplete", "nexteffect", "oncompletetarget", gameObject));
 				// Both subpar1 and subpar2 must exist, or the sounds below never play.
 				for (int i=1; i<=2; i++) {
@@ -39,6 +38,11 @@ public class ResultMenu: UnityEngine.MonoBehaviour
 				}
 				UnityEngine.GameObject.Find ("task5").GetComponent<UnityEngine.AudioSource> ().Play ();
 				UnityEngine.GameObject.Find ("task4").GetComponent<UnityEngine.AudioSource> ().Play ();
+	}
+
+	void nexteffect ()
+	{
+				UnityEngine.GameObject.Find ("next").AddComponent<LeftArrowEffect> ();
 	}
 
 	void Update ()

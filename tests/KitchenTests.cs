@@ -159,7 +159,7 @@ public class KitchenTests
     [InlineData("Scene12", "SceneTwelve", "subpar1", "task5", true)]
     [InlineData("Scene13", "SceneThirteen", "subpar1", "task5", true)]
     [InlineData("SubparScene", "SubparScene", "subpar2", "task4", true)]
-    [InlineData("ResultMenuScene", "ResultMenu", "subpar2", "task4", false)]
+    [InlineData("ResultMenuScene", "ResultMenu", "subpar2", "task4", true)]
     [InlineData("FinishScene", "scenefinish", null, "task4", false)]
     [InlineData("SimpleScene", "SimpleScene", "starpar1", "task1", false)]
     [InlineData("ClosingScene", "ClosingScene", "starpar1", "task1", false)]

@@ -65,10 +65,14 @@ public class WeddingTests
         s.Run("drag Soap 0.6 -0.7 100");
         Assert.Equal(0, s.Alpha("Soap"));
         Assert.False(s.Open("bttn1"));
-        s.Run("wait 1.1", "drag Sh0wer 0.6 -0.7 210");
+        s.Run("wait 3.1");
+        Assert.Single(s["Sh0wer"].GetComponents<DraggableItem>());
+        s.Run("drag Sh0wer 0.6 -0.7 210");
         Assert.True(s.Open("bttn1"));
         Assert.False(s.Open("bttn2"));
-        s.Run("click bttn1", "drag mask 0.6 -0.7 200", "wait 1.1", "drag Sh0wer1 0.6 -0.7 210");
+        s.Run("click bttn1", "drag mask 0.6 -0.7 200", "wait 3.1");
+        Assert.Single(s["Sh0wer1"].GetComponents<jellyeffect>());
+        s.Run("drag Sh0wer1 0.6 -0.7 210");
         Assert.True(s.Open("bttn2"));
         Assert.False(s["next"].activeSelf);
         s.Run("click bttn2", "drag perfumeSappry 0.5 -3 5");
