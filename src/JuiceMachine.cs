@@ -20,8 +20,8 @@ public class JuiceMachine: UnityEngine.MonoBehaviour
 		jugcounter = 0;
 		counter = 0;
 		itemcounter = 0;
-		(UnityEngine.GameObject.Find ("cap").GetComponent<tk2dButton> ()).enabled = false;
-		(UnityEngine.GameObject.Find ("jugbtn").GetComponent<tk2dButton> ()).enabled = false;
+		UnityEngine.GameObject.Find ("cap").GetComponent<tk2dButton> ().enabled = false;
+		UnityEngine.GameObject.Find ("jugbtn").GetComponent<tk2dButton> ().enabled = false;
 				// juiceselection 1 uses the "layer2" sprite and 2 uses "layer1". The names are
 				// crossed on purpose as they stand.
 				if (JuiceSelector.juiceselection == 1) {
@@ -34,14 +34,14 @@ public class JuiceMachine: UnityEngine.MonoBehaviour
 
 	void captrue2 ()
 	{
-		(UnityEngine.GameObject.Find ("cap").GetComponent<tk2dButton> ()).enabled = true;
+		UnityEngine.GameObject.Find ("cap").GetComponent<tk2dButton> ().enabled = true;
 				UnityEngine.GameObject.Find ("dr1").GetComponent<tk2dSprite> ().color = new UnityEngine.Color (1f, 1f, 1f, 1f);	
 		UnityEngine.GameObject.Find ("random" + UnityEngine.Random.Range (1, 15)).GetComponent<UnityEngine.AudioSource> ().Play ();
 	}
 
 	void captrue1 ()
 	{
-		(UnityEngine.GameObject.Find ("cap").GetComponent<tk2dButton> ()).enabled = true;
+		UnityEngine.GameObject.Find ("cap").GetComponent<tk2dButton> ().enabled = true;
 				UnityEngine.GameObject.Find ("dr2").GetComponent<tk2dSprite> ().color = new UnityEngine.Color (1f, 1f, 1f, 1f);
 		UnityEngine.GameObject.Find ("random" + UnityEngine.Random.Range (1, 15)).GetComponent<UnityEngine.AudioSource> ().Play ();
 	}
@@ -63,14 +63,14 @@ public class JuiceMachine: UnityEngine.MonoBehaviour
 		if (counter == 1) {
 						iTween.RotateTo (UnityEngine.GameObject.Find ("cap"), iTween.Hash ("z", 0f, "time", 0.5f, "easetype", iTween.EaseType.easeOutBounce, "oncomplete", "jugbtntrue", "oncompletetarget", gameObject));
 				}
-				(UnityEngine.GameObject.Find ("cap").GetComponent<tk2dButton> ()).enabled = false;
+				UnityEngine.GameObject.Find ("cap").GetComponent<tk2dButton> ().enabled = false;
 				UnityEngine.GameObject.Find ("dr1").GetComponent<tk2dSprite> ().color = new UnityEngine.Color (1f, 1f, 1f, 0f);	
 				UnityEngine.GameObject.Find ("dr2").GetComponent<tk2dSprite> ().color = new UnityEngine.Color (1f, 1f, 1f, 0f);	
 				}
 
 	void jugbtntrue ()
 	{
-		(UnityEngine.GameObject.Find ("jugbtn").GetComponent<tk2dButton> ()).enabled = true;
+		UnityEngine.GameObject.Find ("jugbtn").GetComponent<tk2dButton> ().enabled = true;
 				UnityEngine.GameObject.Find ("dr3").GetComponent<tk2dSprite> ().color = new UnityEngine.Color (1f, 1f, 1f, 1f);
 		UnityEngine.GameObject.Find ("random" + UnityEngine.Random.Range (1, 15)).GetComponent<UnityEngine.AudioSource> ().Play ();
 		
@@ -84,7 +84,7 @@ public class JuiceMachine: UnityEngine.MonoBehaviour
 	void jugbtn ()
 	{
 		jugcounter++;
-		(UnityEngine.GameObject.Find ("jugbtn").GetComponent<tk2dButton> ()).enabled = false;
+		UnityEngine.GameObject.Find ("jugbtn").GetComponent<tk2dButton> ().enabled = false;
 				UnityEngine.GameObject.Find ("dr3").GetComponent<tk2dSprite> ().color = new UnityEngine.Color (1f, 1f, 1f, 0f);	
 		if (jugcounter == 1) {  	
 						iTween.RotateTo (UnityEngine.GameObject.Find ("niddle"), iTween.Hash ("z", -20f, "time", 0.5f, "easetype", iTween.EaseType.easeOutElastic));                

@@ -46,7 +46,7 @@ public class KnifeBreadSetup: UnityEngine.MonoBehaviour
 		// All five buttons start disabled and at half alpha; btntrue brings them back one at a
 		// time.
 		for (int i=1; i<=5; i++) {
-			(UnityEngine.GameObject.Find ("btn" + i).GetComponent<tk2dButton> ()).enabled = false;
+			UnityEngine.GameObject.Find ("btn" + i).GetComponent<tk2dButton> ().enabled = false;
 			UnityEngine.GameObject.Find ("btn" + i).GetComponent<tk2dSprite> ().color = new UnityEngine.Color (1f, 1f, 1f, 0.5f);
 		}
 
@@ -107,7 +107,7 @@ public class KnifeBreadSetup: UnityEngine.MonoBehaviour
 		// With btncounter starting at 0, the first call enables btn1.
 		btncounter++;
 		if (btncounter <= 5) {
-						(UnityEngine.GameObject.Find ("btn" + btncounter).GetComponent<tk2dButton> ()).enabled = true;
+						UnityEngine.GameObject.Find ("btn" + btncounter).GetComponent<tk2dButton> ().enabled = true;
 						UnityEngine.GameObject.Find ("btn" + btncounter).AddComponent<ButtonEffect> ();
 						UnityEngine.GameObject.Find ("btn" + btncounter).GetComponent<tk2dSprite> ().color = new UnityEngine.Color (1f, 1f, 1f, 1f);
 				}

@@ -70,7 +70,7 @@ public class LoadingHandler : MonoBehaviour
             ActiveTime +=  Time.deltaTime;
             // Fill follows counted time over MaxTime; e.g. 1.5 s counted gives 0.5. Mathf.Lerp
             // clamps, so the fill never passes 1.
-            var perc = ((ActiveTime) / MaxTime);
+            var perc = ActiveTime / MaxTime;
             ref_loading_img.fillAmount = Mathf.Lerp(0, 1, perc);
         }
     }
