@@ -7,7 +7,7 @@ public class ExitDialog : MonoBehaviour {
 	{
 		// Slides the exit button into place, then adds jellyeffect once it arrives.
 		iTween.MoveTo(GameObject.Find("ExitBtn"),
-			iTween.Hash("x",(-3.7f),"y",(-2.1f),"time",1.0f,"easetype",iTween.EaseType.easeInOutExpo, "oncomplete",  "AddNeddel", "oncompletetarget", this.gameObject));
+			iTween.Hash("x",(-3.7f),"y",(-2.1f),"time",1.0f,"easetype",iTween.EaseType.easeInOutExpo, "oncomplete",  "AddJellyEffect", "oncompletetarget", this.gameObject));
 	}
 	
 	// Update is called once per frame
@@ -19,7 +19,7 @@ public class ExitDialog : MonoBehaviour {
 		
 	}
 	
-	void AddNeddel()
+	void AddJellyEffect()
 	{
 		 
 		GameObject.Find ("ExitBtn").AddComponent<jellyeffect> ();
