@@ -9,12 +9,12 @@ public class BriderDressHandler : MonoBehaviour {
 	public GameObject[] ref_barat_jewlry;
 	public GameObject[] ref_dopata;
 
-	public static BriderDressHandler Instance;
-
 	/// <summary>
 	/// Only the first instance registers itself; later copies still run but Instance keeps pointing
 	/// at the first.
 	/// </summary>
+	public static BriderDressHandler Instance;
+
 	public int nextBtnCount = 0;//1 for ok only, 2 for next, 3 for next scene;
 	// Use this for initialization
 	void Start () {
